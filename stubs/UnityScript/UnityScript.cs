@@ -1,0 +1,20 @@
+// Stand-in for the UnityScript runtime (Boo.Lang, UnityScript.Lang) that scripts compiled from
+// UnityScript refer to: only what part 001 calls.
+namespace Boo.Lang
+{
+	// Part 001 names this namespace and uses none of it.
+	class Builtins
+	{
+	}
+}
+
+namespace UnityScript.Lang
+{
+	public static class UnityBuiltins
+	{
+		public static int parseInt(string value)
+		{
+			return int.Parse(value);
+		}
+	}
+}
