@@ -40,7 +40,7 @@ public void OnMouseUp () {
    else if (swipeCtrl.currentValue == 2)
     {
         Application.LoadLevel("level3");
-        print("level1");
+        print("level3");
     }
         
 

@@ -1,0 +1,194 @@
+// The host's part, which Unity plays in the game: builds the game's scenes in code, runs the frame
+// loop, turns typed commands into input and loads the scene that Application.LoadLevel names.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+
+static class Program
+{
+	const float Step = 0.05f;
+	static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>
+	{
+		["MainMenu"] = MainMenu, ["SceneSelection"] = SceneSelection, ["leaderboard"] = Leaderboard
+	};
+	static readonly List<GameObject> scene = new List<GameObject>();
+	static readonly HashSet<GameObject> started = new HashSet<GameObject>();
+	static string sceneName;
+	static Vector3 mouse;
+
+	static void Main(string[] args)
+	{
+		Load("MainMenu");
+		string line;
+		while (!Application.quitting && (line = Console.ReadLine()) != null)
+			Command(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));
+	}
+
+	static void Command(string[] words)
+	{
+		var target = scene.FirstOrDefault(g => g.active && g.name == words.ElementAtOrDefault(1));
+		var n = words.Skip(1).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : float.NaN).ToArray();
+		bool numbers = !n.Any(float.IsNaN);
+		switch (words.FirstOrDefault())
+		{
+			case "press" when target != null:
+				Frame(() => target.SendMessage("OnMouseDown"));
+				Frame(() => target.SendMessage("OnMouseUp"));
+				break;
+			case "send" when target != null && words.Length == 3:
+				Frame(() => target.SendMessage(words[2]));
+				break;
+			case "tap" when numbers && n.Length == 2:
+			case "drag" when numbers && n.Length == 4:
+				mouse = new Vector3(n[0], n[1], 0);
+				Frame(down: true);
+				mouse = new Vector3(n[n.Length - 2], n[n.Length - 1], 0);
+				Frame(up: true);
+				break;
+			case "key" when words.Length == 2 && words[1] == "Escape":
+				Frame(key: KeyCode.Escape);
+				break;
+			case "wait" when numbers && n.Length == 1:
+				for (int i = 1; i <= n[0] && !Application.quitting; i++)
+					Frame(show: i >= n[0]);
+				break;
+			default:
+				Console.WriteLine("unknown command, or no such active object: " + string.Join(' ', words));
+				break;
+		}
+	}
+
+	// One frame: Awake and Start on objects active for the first time, the frame's input, Update and
+	// OnGUI on the active objects, the coroutines that are due; then the screen and a pending load.
+	static void Frame(Action input = null, bool down = false, bool up = false, KeyCode key = KeyCode.None, bool show = true)
+	{
+		Input.Set(mouse, down, up, key);
+		var fresh = scene.Where(g => g.active && started.Add(g)).ToList();
+		fresh.ForEach(g => g.SendMessage("Awake"));
+		fresh.ForEach(g => g.SendMessage("Start"));
+		input?.Invoke();
+		foreach (var method in new[] { "Update", "OnGUI" })
+			foreach (var g in scene.ToList())
+				if (g.active)
+					g.SendMessage(method);
+		Time.Advance(Step);
+		if (show)
+			Show();
+		string next = Application.levelToLoad;
+		Application.levelToLoad = null;
+		if (next != null)
+			Load(next);
+	}
+
+	static void Show()
+	{
+		Console.WriteLine("[" + sceneName + "]");
+		foreach (var g in scene.Where(g => g.active))
+		{
+			if (g.GetComponent("GUIText") is GUIText text)
+				Console.WriteLine(g.name + ": " + text.text);
+			if (g.GetComponent("GUITexture") is GUITexture picture)
+				Console.WriteLine(g.name + ": " + picture.texture.name);
+		}
+	}
+
+	// The old scene's objects go inactive, which stops their coroutines; the new scene plays its first frame.
+	static void Load(string name)
+	{
+		if (!scenes.TryGetValue(name, out var build))
+		{
+			Console.WriteLine("scene " + name + " is not there");
+			return;
+		}
+		scene.ForEach(g => g.SetActive(false));
+		scene.Clear();
+		started.Clear();
+		sceneName = name;
+		build();
+		Frame();
+	}
+
+	static void MainMenu()
+	{
+		var play = Button<Play>("play", out var picture);
+		play.play = picture;
+		play.play_tex = Looks("play");
+		play.click = Sound("click");
+		play.adPanel = Picture("adPanel", "ad panel").gameObject;
+		play.admob = Picture("admob", "admob").gameObject;
+		var rate = Button<Rate>("rate", out picture);
+		rate.rate = picture;
+		rate.rate_tex = Looks("rate");
+		rate.click = Sound("click");
+		var more = Button<More>("more", out picture);
+		more.more = picture;
+		more.more_tex = Looks("more");
+		more.click = Sound("click");
+		var message = Make("message");
+		message.AddComponent<CSharp1>().message = "Swipe to choose a level, tap the enemies to shoot them";
+		message.AddComponent<MessageOverlay>();
+	}
+
+	static void SceneSelection()
+	{
+		var play = Button<ScenePlay>("play", out var picture);
+		play.play = picture;
+		play.play_tex = Looks("play");
+		play.click = Sound("click");
+		play.gameObject.AddComponent<SwipeControl>().maxValue = 6;
+	}
+
+	static void Leaderboard()
+	{
+		var keeper = Make("scores").AddComponent<ScoreKeeper>();
+		keeper.ScoreText1 = Text("score1", "0");
+		keeper.ScoreText2 = Text("score2", "0");
+		keeper.ScoreText3 = Text("score3", "0");
+		keeper.ScoreText4 = Text("score4", "0");
+		keeper.ScoreText5 = Text("score5", "0");
+		var back = Picture("back", "back");
+		back.gameObject.AddComponent<golaeder>().play1 = back;
+	}
+
+	static GameObject Make(string name, bool active = true)
+	{
+		var g = new GameObject(name) { active = active };
+		scene.Add(g);
+		return g;
+	}
+
+	static GUITexture Picture(string name, string texture, bool active = true)
+	{
+		var picture = Make(name, active).AddComponent<GUITexture>();
+		picture.texture = new Texture2D { name = texture };
+		return picture;
+	}
+
+	static GUIText Text(string name, string text)
+	{
+		var label = Make(name).AddComponent<GUIText>();
+		label.text = text;
+		return label;
+	}
+
+	// A pressable picture with a sound source and the script T.
+	static T Button<T>(string name, out GUITexture picture) where T : Component, new()
+	{
+		picture = Picture(name, name);
+		picture.gameObject.AddComponent<AudioSource>();
+		return picture.gameObject.AddComponent<T>();
+	}
+
+	// A button's normal and pressed textures.
+	static Texture2D[] Looks(string name)
+	{
+		return new[] { new Texture2D { name = name }, new Texture2D { name = name + " pressed" } };
+	}
+
+	static AudioClip Sound(string name)
+	{
+		return new AudioClip { name = name };
+	}
+}
