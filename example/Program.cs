@@ -1,5 +1,6 @@
 // The host's part, which Unity plays in the game: builds the game's scenes in code, runs the frame
 // loop, turns typed commands into input and loads the scene that Application.LoadLevel names.
+extern alias Part001;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,9 +18,16 @@ static class Program
 	static readonly HashSet<GameObject> started = new HashSet<GameObject>();
 	static string sceneName;
 	static Vector3 mouse;
+	static bool unityScript;
 
 	static void Main(string[] args)
 	{
+		unityScript = args.Contains("unityscript");
+		for (int n = 1; n <= 6; n++)
+		{
+			int level = n;
+			scenes["level" + level] = () => Level(level);
+		}
 		Load("MainMenu");
 		string line;
 		while (!Application.quitting && (line = Console.ReadLine()) != null)
@@ -150,6 +158,61 @@ static class Program
 		keeper.ScoreText5 = Text("score5", "0");
 		var back = Picture("back", "back");
 		back.gameObject.AddComponent<golaeder>().play1 = back;
+	}
+
+	// A level; with the UnityScript gun, part 001's Move1 and JS1 stand in the gun's place.
+	static void Level(int num)
+	{
+		Make("camera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+		var picture = Picture("gun", "gun");
+		var gun = picture.gameObject;
+		gun.AddComponent<AudioSource>();
+		dynamic move = unityScript ? gun.AddComponent<Part001::Move1>() : gun.AddComponent<Move1>();
+		if (unityScript)
+			gun.AddComponent<Part001::JS1>();
+		move.num = num;
+		move.playerGun = picture;
+		move.gun = picture.texture;
+		move.shootGun = new Texture2D { name = "shootGun" };
+		move.reload = new[] { new Texture2D { name = "reload1" }, new Texture2D { name = "reload2" }, new Texture2D { name = "reload3" } };
+		move.shootSound = Sound("shoot");
+		move.reloadSound = Sound("reload");
+		move.animator = gun.AddComponent<Animator>();
+		move.scoreText = Text("score", "0");
+		move.bulletText = Text("bullets", "15");
+		move.highScoreText = Text("highScore", "0");
+		move.killsText = Text("kills", "0");
+		move.shotsText = Text("shots", "0");
+		move.accuracyText = Text("accuracy", "0%");
+		var health = Text("health", "100");
+		var gameOver = Picture("gameOver", "game over", false);
+		gameOver.gameObject.AddComponent<golaeder>().play1 = gameOver;
+		var cursor = Picture("cursor", "cursor").gameObject;
+		var button = Picture("pause", "pause");
+		var menu = button.gameObject.AddComponent<pause>();
+		menu.LogoTexture = button;
+		menu.pausemenu = Picture("pausemenu", "pause menu", false).gameObject;
+		menu.playmen = Picture("playmen", "play menu").gameObject;
+		// Odd levels have three enemies, even ones two; the README gives their screen pixels.
+		for (int i = 0; i < 2 + num % 2; i++)
+		{
+			var e = Make("enemy" + (i + 1));
+			e.tag = "Enemy";
+			e.transform.position = new Vector3(new[] { -3, 3, 0 }[i], new[] { 0, 0, 2 }[i], 0);
+			e.AddComponent<Collider2D>();
+			e.AddComponent<Animator>();
+			e.AddComponent<AudioSource>();
+			var enemy = e.AddComponent<Enemy>();
+			enemy.fire = Sound("fire");
+			enemy.death = Sound("death");
+			enemy.gameOverSound = Sound("game over");
+			enemy.gameOver = gameOver;
+			enemy.gun = gun;
+			enemy.healthText = health;
+			enemy.cursor = cursor;
+			enemy.pause = button;
+			enemy.eneymThreshold = 1;
+		}
 	}
 
 	static GameObject Make(string name, bool active = true)

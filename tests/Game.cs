@@ -7,6 +7,13 @@ using Xunit;
 // Runs the game as the README starts it, types the commands and returns all that it printed.
 public static class Game
 {
+	public const string ToLevel1 = "press play\npress play\n";
+
+	public static string Repeat(string command, int times)
+	{
+		return string.Concat(Enumerable.Repeat(command, times));
+	}
+
 	public static string Play(string commands, params string[] args)
 	{
 		var start = new ProcessStartInfo("dotnet", new[] { Path.Combine(AppContext.BaseDirectory, "example.dll") }.Concat(args))

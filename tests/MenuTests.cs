@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 
 public class MenuTests
@@ -37,7 +36,7 @@ public class MenuTests
 	public void SwipesChooseTheLevelBetweenOneAndSeven()
 	{
 		string output = Game.Play("press play\n" + SwipeRight + "press play\nkey Escape\n" + SwipeLeft + "press play\nkey Escape\n"
-			+ string.Concat(Enumerable.Repeat(SwipeLeft, 6)) + "press play\n" + SwipeRight + "press play\n");
-		Game.InOrder(output, "scene level1 is not there", "scene level2 is not there", "Level7", "scene level6 is not there");
+			+ Game.Repeat(SwipeLeft, 6) + "press play\n" + SwipeRight + "press play\n");
+		Game.InOrder(output, "[level1]", "[level2]", "Level7\n[SceneSelection]", "[level6]");
 	}
 }

@@ -19,6 +19,8 @@ public class Move1 : MonoBehaviour
         // High scores are stored per level under "highScore" plus num, e.g. num 2 reads key
         // "highScore2".
         highScore = PlayerPrefs.GetInt("highScore"+num);
+        // A new game scores from zero.
+        score = 0;
 
         pos = transform.position;
         qTo = transform.rotation;

@@ -19,7 +19,9 @@ public class Enemy : MonoBehaviour {
 	
 	// Use this for initialization
 	public virtual void  Start (){
-	
+		// A new game starts at full health with time running, also after a game over.
+		health = 100;
+		Time.timeScale = 1;
 	}
 
 	public virtual void  ShootSound (){

@@ -43,6 +43,8 @@ void Start ()
     // Each level keeps its own saved best under "highScore" + num, so num must differ between
     // levels.
     highScore = PlayerPrefs.GetInt("highScore"+num);
+    // A new game counts its kills from zero.
+    killCount = 0;
     pos = transform.position;
     qTo = transform.rotation;
 }
