@@ -102,8 +102,8 @@ public class Move1 : MonoBehaviour
         Collider2D hitCollider = Physics2D.OverlapPoint(mousePosition);
         
         if(hitCollider != null && hitCollider.transform.tag == "Enemy"){
-            animator = (Animator) hitCollider.gameObject.GetComponent("Animator");
-            animator.SetInteger("Hurt", 1);
+            Animator enemyAnimator = (Animator) hitCollider.gameObject.GetComponent("Animator");
+            enemyAnimator.SetInteger("Hurt", 1);
             shots ++;
             killsText.text = shots.ToString("f0");
             totalkills = killsText.text;

@@ -131,8 +131,8 @@ public IEnumerator ShootAnim ()
 
             if(hitCollider.transform.tag == "Enemy")
             {
-                animator = hitCollider.gameObject.GetComponent("Animator")as Animator;
-                animator.SetInteger("Hurt", 1);
+                Animator enemyAnimator = hitCollider.gameObject.GetComponent("Animator")as Animator;
+                enemyAnimator.SetInteger("Hurt", 1);
                 shots++;
                 killsText.text = shots.ToString("f0");
                 totalkills = killsText.text;

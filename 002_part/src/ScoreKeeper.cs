@@ -13,6 +13,8 @@ public class ScoreKeeper : MonoBehaviour {
 	public GUIText ScoreText4;
 	public GUIText ScoreText5;
 	public int num1;
+	// Set once this run's score has shifted the table and taken the top slot.
+	bool placed;
 	
 
 	// Use this for initialization
@@ -26,12 +28,16 @@ public class ScoreKeeper : MonoBehaviour {
 		Debug.Log("mov"+Score11);
 		num1=Move1.killCount;
 	// Runs every frame. A score above first place moves slots one to four down a place, drops the
-	// old fifth and stores killCount*100 on top. For example, 7 kills gives 700.
+	// old fifth and stores killCount*100 on top. For example, 7 kills gives 700. The shift is made
+	// once: when the same run rises further, only its top slot is raised.
 	if (Move1.killCount*100> PlayerPrefs.GetInt("Score11")) {
+			if (!placed) {
 				PlayerPrefs.SetInt("Score15", PlayerPrefs.GetInt("Score14"));
 				PlayerPrefs.SetInt("Score14", PlayerPrefs.GetInt("Score13"));
 				PlayerPrefs.SetInt("Score13", PlayerPrefs.GetInt("Score12"));
 				PlayerPrefs.SetInt("Score12", PlayerPrefs.GetInt("Score11"));
+				placed = true;
+			}
 				PlayerPrefs.SetInt("Score11", Move1.killCount*100);
 		}
 		
