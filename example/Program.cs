@@ -1,6 +1,6 @@
 // The host's part, which Unity plays in the game: builds the game's scenes in code, runs the frame
 // loop, turns typed commands into input and loads the scene that Application.LoadLevel names.
-extern alias Part001;
+extern alias AssemblyUnityScript;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -160,16 +160,16 @@ static class Program
 		back.gameObject.AddComponent<golaeder>().play1 = back;
 	}
 
-	// A level; with the UnityScript gun, part 001's Move1 and JS1 stand in the gun's place.
+	// A level; with the UnityScript gun, the UnityScript part's Move1 and JS1 stand in the gun's place.
 	static void Level(int num)
 	{
 		Make("camera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
 		var picture = Picture("gun", "gun");
 		var gun = picture.gameObject;
 		gun.AddComponent<AudioSource>();
-		dynamic move = unityScript ? gun.AddComponent<Part001::Move1>() : gun.AddComponent<Move1>();
+		dynamic move = unityScript ? gun.AddComponent<AssemblyUnityScript::Move1>() : gun.AddComponent<Move1>();
 		if (unityScript)
-			gun.AddComponent<Part001::JS1>();
+			gun.AddComponent<AssemblyUnityScript::JS1>();
 		move.num = num;
 		move.playerGun = picture;
 		move.gun = picture.texture;

@@ -1,8 +1,8 @@
 // Stand-in for the UnityScript runtime (Boo.Lang, UnityScript.Lang) that scripts compiled from
-// UnityScript refer to: only what part 001 calls.
+// UnityScript refer to: only what the UnityScript part calls.
 namespace Boo.Lang
 {
-	// Part 001 names this namespace and uses none of it.
+	// The UnityScript part names this namespace and uses none of it.
 	class Builtins
 	{
 	}
