@@ -15,7 +15,7 @@ public class JS1 : MonoBehaviour
     public virtual void Update()
     {
         // Logs the static kill count kept by Move1, so it shows kills across all Move1 instances.
-        Debug.Log(Move1.a);
+        Debug.Log(Move1.killCount);
         // Copies w into p every frame, so p never keeps a value set elsewhere.
         p = w;
     }

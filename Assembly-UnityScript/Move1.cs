@@ -107,8 +107,8 @@ public class Move1 : MonoBehaviour
             shots ++;
             killsText.text = shots.ToString("f0");
             totalkills = killsText.text;
-            a = UnityBuiltins.parseInt(totalkills);
-            Debug.Log("aaa" + (a * 100));
+            killCount = UnityBuiltins.parseInt(totalkills);
+            Debug.Log("aaa" + (killCount * 100));
         }
        }
               
@@ -182,7 +182,7 @@ public class Move1 : MonoBehaviour
     [NonSerialized]
     public static string totalkills;
     [NonSerialized]
-    public static int a;
+    public static int killCount;
     public int counter;
     public int accuracy;
     public GUIText accuracyText;
