@@ -58,14 +58,9 @@ public class Enemy : MonoBehaviour {
 	}
 	
 	public virtual void  SetXYPos (){
-		// Moves the enemy along x by eneymThreshold and writes y back unchanged.
-		var mX = gameObject.transform.position.x + eneymThreshold;
+		// Moves the enemy along x by eneymThreshold.
 		Vector3 pos = gameObject.transform.position;
-		pos.x = mX;
-		gameObject.transform.position = pos;
-		var mY = gameObject.transform.position.y;
-		pos = gameObject.transform.position;
-		pos.y = mY;
+		pos.x += eneymThreshold;
 		gameObject.transform.position = pos;
 		DeathSound();
 	

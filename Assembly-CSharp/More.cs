@@ -20,7 +20,7 @@ public void Update () {
 /// least two entries.
 /// </summary>
 public void OnMouseUp () {
-    more.texture = more_tex[0] as Texture2D;
+    more.texture = more_tex[0];
     Application.OpenURL("https://play.google.com/store/apps/developer?id=SelsaTra+Labs");
 
 }
@@ -30,6 +30,6 @@ public void OnMouseUp () {
 /// </summary>
 public void OnMouseDown () {
     audio.PlayOneShot(click);
-    more.texture = more_tex[1] as Texture2D;
+    more.texture = more_tex[1];
 }
 }

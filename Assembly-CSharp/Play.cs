@@ -25,7 +25,7 @@ public void Update () {
 
 
 public void OnMouseUp () {
-    play.texture = play_tex[0] as Texture2D;
+    play.texture = play_tex[0];
     Application.LoadLevel("SceneSelection");
 }
 
@@ -33,6 +33,6 @@ public void OnMouseDown () {
     // The admob object is hidden at start and shown once play is pressed.
     admob.active = true;
     audio.PlayOneShot(click);
-    play.texture = play_tex[1] as Texture2D;
+    play.texture = play_tex[1];
 }
 }

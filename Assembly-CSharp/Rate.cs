@@ -18,13 +18,13 @@ public void Update () {
 /// Releasing restores the normal texture and opens the game's store page for rating.
 /// </summary>
 public void OnMouseUp () {
-    rate.texture = rate_tex[0] as Texture2D;
+    rate.texture = rate_tex[0];
     Application.OpenURL("https://play.google.com/store/apps/details?id=com.ds.dShooter");
     
 }
 
 public void OnMouseDown () {
     audio.PlayOneShot(click);
-    rate.texture = rate_tex[1] as Texture2D;
+    rate.texture = rate_tex[1];
 }
 }

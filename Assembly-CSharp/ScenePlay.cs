@@ -24,7 +24,7 @@ public void Update () {
 }
 
 public void OnMouseUp () {
-    play.texture = play_tex[0] as Texture2D;
+    play.texture = play_tex[0];
     print("dis");
     // Swipe values 0..5 load level1..level6, value 6 only logs, and any other value does nothing.
     if (swipeCtrl.currentValue ==0)
@@ -59,6 +59,6 @@ public void OnMouseUp () {
 public void OnMouseDown () {
     
     audio.PlayOneShot(click);
-    play.texture = play_tex[1] as Texture2D;
+    play.texture = play_tex[1];
 }
 }

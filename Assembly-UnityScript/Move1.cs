@@ -76,8 +76,6 @@ public class Move1 : MonoBehaviour
         if(Input.GetMouseButtonUp(0))
             down = false;
         
-        var rel = pos- transform.position;
-        
         if(down)
 	    {
 		    pos.x = pos.x + 4.2f;
