@@ -157,7 +157,7 @@ static class Program
 		keeper.ScoreText4 = Text("score4", "0");
 		keeper.ScoreText5 = Text("score5", "0");
 		var back = Picture("back", "back");
-		back.gameObject.AddComponent<golaeder>().play1 = back;
+		back.gameObject.AddComponent<GoLeaderboard>().play1 = back;
 	}
 
 	// A level; with the UnityScript gun, the UnityScript part's Move1 and JS1 stand in the gun's place.
@@ -186,7 +186,7 @@ static class Program
 		move.accuracyText = Text("accuracy", "0%");
 		var health = Text("health", "100");
 		var gameOver = Picture("gameOver", "game over", false);
-		gameOver.gameObject.AddComponent<golaeder>().play1 = gameOver;
+		gameOver.gameObject.AddComponent<GoLeaderboard>().play1 = gameOver;
 		var cursor = Picture("cursor", "cursor").gameObject;
 		var button = Picture("pause", "pause");
 		var menu = button.gameObject.AddComponent<pause>();

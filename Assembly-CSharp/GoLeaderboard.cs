@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class golaeder : MonoBehaviour {
+public class GoLeaderboard : MonoBehaviour {
 	public GUITexture play1;
 
 	// Use this for initialization
